@@ -1,0 +1,8 @@
+namespace DalbeNoMobile.hvtimg
+{
+    public partial class ImageSetList
+    {
+        protected global::System.Web.UI.WebControls.Repeater rptList;
+        protected global::System.Web.UI.WebControls.Literal ltlPages;
+    }
+}
