@@ -1,0 +1,6 @@
+namespace DalbeNo.Model
+{
+    public class ImageSetSelect
+    {
+    }
+}

@@ -1,0 +1,16 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="ImageSetAlter.aspx.cs" Inherits="DalbeNoMobile.HvtAdmin.HvtPicture.ImageSetAlter" %>
+<!DOCTYPE html>
+<html>
+<head><meta charset="utf-8" /><title>修改图集</title></head>
+<body>
+<form runat="server">
+ID <asp:Literal ID="ltlID" runat="server" /><br />
+标题 <asp:TextBox ID="txtTitle" runat="server" /><br />
+<asp:CheckBox ID="cbIsShow" runat="server" Text="显示" />
+<asp:CheckBox ID="cbIsTop" runat="server" Text="置顶" /><br />
+链接 <asp:TextBox ID="txtLink" runat="server" /><br />
+<asp:Button ID="btnSubmit" runat="server" Text="修改" OnClick="btnSubmit_Click" />
+<asp:Literal ID="ltlTips" runat="server" />
+</form>
+</body>
+</html>
