@@ -5,7 +5,8 @@ cd "$(dirname "$0")"
 ROOT=$PWD
 SITE=$ROOT/002_DalbeNoMobile/src
 RUN=$ROOT/.run
-URL=http://127.0.0.1:${DALBENO_PORT:-8080}/hvtimg/ImageSetList.aspx
+PORT=${DALBENO_PORT:-8080}
+URL=http://127.0.0.1:$PORT/hvtimg/ImageSetList.aspx
 dotnet build "$SITE/DalbeNoMobile.csproj" -nologo -v q
 service mariadb status >/dev/null || service mariadb start
 mariadb -e "CREATE DATABASE IF NOT EXISTS dalbeno; CREATE USER IF NOT EXISTS 'dalbeno'@'%' IDENTIFIED BY 'dalbeno'; GRANT ALL ON dalbeno.* TO 'dalbeno'@'%';"
@@ -21,7 +22,7 @@ http {
     client_body_temp_path $RUN/body;
     fastcgi_temp_path $RUN/fastcgi;
     server {
-        listen 127.0.0.1:${DALBENO_PORT:-8080};
+        listen 127.0.0.1:$PORT;
         root $SITE;
         location / {
             fastcgi_pass 127.0.0.1:9000;
