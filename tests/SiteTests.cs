@@ -62,6 +62,7 @@ namespace DalbeNo.Tests
             Assert.Contains("密码已修改", user.Post(page, "textBoxPasswordBefore", "pw1", "textBoxPasswordNew", "pw2", "textBoxPasswordConfirm", "pw2", "buttonOK", "修改"));
             Assert.Contains("changed " + name, Browser.Login(name, "pw2").Get("/HvtAdmin/Index.aspx"));
 
+            Assert.Equal("没有权限", user.Call("/HvtAdmin/PanelUserList.aspx", "Delete", id));
             Assert.Equal("", admin.Call("/HvtAdmin/PanelUserList.aspx", "Delete", id));
             Assert.Equal("不存在的用户", admin.Call("/HvtAdmin/PanelUserList.aspx", "Delete", id));
         }

@@ -34,6 +34,8 @@ namespace DalbeNoMobile.HvtAdmin
         [WebMethod]
         public static string Delete(int hvtid)
         {
+            if (HttpContext.Current.User.Identity.Name != "dalbeno")
+                return "没有权限";
             if (hvtid < 1)
                 return "ID错误";
 

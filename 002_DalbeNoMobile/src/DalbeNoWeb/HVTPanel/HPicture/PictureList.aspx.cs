@@ -30,7 +30,7 @@ namespace DalbeNoWeb.HVTPanel.HPicture
                         txtHvtConfirm.Text = "生成全部图片成功";
                 }
                 else
-                    txtHvtConfirm.Text = new HvtPicture().GenerateAll(Convert.ToInt16(ltlImageSetID.Text));
+                    txtHvtConfirm.Text = new HvtPicture().GenerateAll(Convert.ToInt32(ltlImageSetID.Text));
                 if (txtHvtConfirm.Text == "")
                     txtHvtConfirm.Text = "生成本图集全部图片成功";
             }
