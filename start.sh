@@ -3,14 +3,14 @@
 set -e
 cd "$(dirname "$0")"
 ROOT=$PWD
-SITE=$ROOT/002_DalbeNoMobile/src
+SITE=$ROOT/DalbeNoMobile/src
 RUN=$ROOT/.run
 PORT=${DALBENO_PORT:-8080}
 URL=http://127.0.0.1:$PORT/hvtimg/ImageSetList.aspx
 dotnet build "$SITE/DalbeNoMobile.csproj" -nologo -v q
 service mariadb status >/dev/null || service mariadb start
 mariadb -e "CREATE DATABASE IF NOT EXISTS dalbeno; CREATE USER IF NOT EXISTS 'dalbeno'@'%' IDENTIFIED BY 'dalbeno'; GRANT ALL ON dalbeno.* TO 'dalbeno'@'%';"
-mariadb dalbeno < 002_DalbeNoMobile/schema.sql
+mariadb dalbeno < DalbeNoMobile/schema.sql
 curl -sf -o /dev/null "$URL" && exit 0
 mkdir -p "$RUN"
 cat > "$RUN/nginx.conf" <<CONF
