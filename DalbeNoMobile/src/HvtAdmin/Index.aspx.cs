@@ -13,9 +13,8 @@ namespace DalbeNoMobile.HvtAdmin
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            PanelUserInfo usrInfo = new PanelUserInfo();
             HvtPanelUser usrBll = new HvtPanelUser();
-            usrInfo = usrBll.GetByUserName(HttpContext.Current.User.Identity.Name);
+            PanelUserInfo usrInfo = usrBll.GetByUserName(HttpContext.Current.User.Identity.Name);
             if (usrInfo != null)
                 ltlWelcome.Text = usrInfo.HvtWelcome;
         }

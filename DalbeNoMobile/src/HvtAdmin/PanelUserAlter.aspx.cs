@@ -21,7 +21,7 @@ namespace DalbeNoMobile.HvtAdmin
             {
                 int hvtid = RequestHelper.GetQueryInt("hvtid", 0);
                 string hvtun = RequestHelper.GetQueryString("hvtun");
-                PanelUserInfo upinfo = new PanelUserInfo();
+                PanelUserInfo upinfo;
                 HvtPanelUser bllUPinfo = new HvtPanelUser();
                 if (hvtid < 1)
                 {

@@ -26,8 +26,7 @@ namespace DalbeNoMobile.HvtAdmin
 
             _pageIndex = 1;
             _pageSize = 99999;
-            List<PanelUserInfo> list = new List<PanelUserInfo>();
-            list = new HvtPanelUser().HvtPageQuery(2, _pageSize, _pageIndex, out _totalCount, out _totalPageCount);
+            List<PanelUserInfo> list = new HvtPanelUser().HvtPageQuery(2, _pageSize, _pageIndex, out _totalCount, out _totalPageCount);
             rptList.DataSource = list;
             rptList.DataBind();
         }

@@ -22,8 +22,7 @@ namespace DalbeNoMobile.hvtimg
             PictureSelect sele = new PictureSelect();
             sele.HvtFileName = hvtFilename;
             HvtPicture bllHvtPic = new HvtPicture();
-            PictureInfo hvtPicInfo = new PictureInfo();
-            hvtPicInfo = bllHvtPic.Get(sele);
+            PictureInfo hvtPicInfo = bllHvtPic.Get(sele);
             if (hvtPicInfo == null)
             {
                 Response.Write("何问起提醒：图片不存在。");

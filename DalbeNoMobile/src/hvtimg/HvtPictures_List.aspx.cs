@@ -25,11 +25,10 @@ namespace DalbeNoMobile.hvtimg
             PictureSelect sele = new PictureSelect();
 
             sele.HvtImageSetId = RequestHelper.GetQueryInt("isid", -1);
-            ImageSetInfo imgsetinfo = new ImageSetInfo();
             if (sele.HvtImageSetId > 0)
             {
                 HvtImageSet BllImgSet = new HvtImageSet();
-                imgsetinfo = BllImgSet.GetByID(sele.HvtImageSetId);
+                ImageSetInfo imgsetinfo = BllImgSet.GetByID(sele.HvtImageSetId);
                 if (imgsetinfo == null)
                 {
                     sele.HvtImageSetId = -1;
@@ -42,9 +41,7 @@ namespace DalbeNoMobile.hvtimg
 
 			sele.HvtIsShow = 1;
 
-            List<PictureInfo> list = new List<PictureInfo>();
-
-            list = new HvtPicture().HvtPageQuery(sele, 3, _pageSize, _pageIndex, out _totalCount, out _totalPageCount);
+            List<PictureInfo> list = new HvtPicture().HvtPageQuery(sele, 3, _pageSize, _pageIndex, out _totalCount, out _totalPageCount);
             rptList.DataSource = list;
             rptList.DataBind();
 

@@ -23,9 +23,8 @@ namespace DalbeNoMobile.HvtAdmin.HvtPicture
                     return;
                 }
 
-                ImageSetInfo hset = new ImageSetInfo();
                 HvtImageSet bllHvtImageSet = new HvtImageSet();
-                hset = bllHvtImageSet.GetByID(hid);
+                ImageSetInfo hset = bllHvtImageSet.GetByID(hid);
                 if (hset == null)
                 {
                     ltlTips.Text = "图集不存在！";

@@ -46,11 +46,10 @@ namespace DalbeNoWeb.HVTPanel.HPicture
                 PictureSelect hvtselect = new PictureSelect();
                 //选择图集
                 hvtselect.HvtImageSetId = RequestHelper.GetQueryInt("isid", -1);
-                ImageSetInfo imgsetinfo = new ImageSetInfo();
                 if (hvtselect.HvtImageSetId > 0)
                 {
                     HvtImageSet BllImgSet = new HvtImageSet();
-                    imgsetinfo = BllImgSet.GetByID(hvtselect.HvtImageSetId);
+                    ImageSetInfo imgsetinfo = BllImgSet.GetByID(hvtselect.HvtImageSetId);
                     if (imgsetinfo == null)
                     {
                         ltlTips.Text = "图集不存在";
@@ -60,9 +59,7 @@ namespace DalbeNoWeb.HVTPanel.HPicture
                     ltlImageSetTitle.Text = imgsetinfo.HvtTitle;
                 }
 
-                List<PictureInfo> list = new List<PictureInfo>();
-
-                list = new HvtPicture().HvtPageQuery(hvtselect, 3, _pageSize, _pageIndex, out _totalCount, out _totalPageCount);
+                List<PictureInfo> list = new HvtPicture().HvtPageQuery(hvtselect, 3, _pageSize, _pageIndex, out _totalCount, out _totalPageCount);
                 rptList.DataSource = list;
                 rptList.DataBind();
 
@@ -93,8 +90,7 @@ namespace DalbeNoWeb.HVTPanel.HPicture
             PictureSelect sel = new PictureSelect();
             sel.HvtId = hvtid;
             HvtPicture bllHvtPic = new HvtPicture();
-            PictureInfo hvtPicInfo = new PictureInfo();
-            hvtPicInfo = bllHvtPic.Get(sel);
+            PictureInfo hvtPicInfo = bllHvtPic.Get(sel);
             if (hvtPicInfo == null)
                 return "图片不存在";
             if (hvtPicInfo.HvtIsshow != true)
