@@ -22,11 +22,9 @@ namespace DalbeNoMobile.hvtimg
             _pageIndex = RequestHelper.GetQueryInt("pi", 1);
             _pageSize = 10;
 
-            PictureSelect hvtPicInfo = new PictureSelect();
-			hvtPicInfo.HvtIsShow = 1;
-            List<PictureInfo> list = new List<PictureInfo>();
-
-            list = new HvtPicture().GetListWithImageSetTitle(hvtPicInfo, 3, _pageSize, _pageIndex, out _totalCount, out _totalPageCount);
+            PictureSelect hvtPicSelect = new PictureSelect();
+			hvtPicSelect.HvtIsShow = 1;
+            List<PictureInfo> list = new HvtPicture().GetListWithImageSetTitle(hvtPicSelect, 3, _pageSize, _pageIndex, out _totalCount, out _totalPageCount);
             rptList.DataSource = list;
             rptList.DataBind();
 

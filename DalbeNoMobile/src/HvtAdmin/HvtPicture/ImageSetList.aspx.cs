@@ -24,10 +24,8 @@ namespace DalbeNoMobile.HvtAdmin.HvtPicture
             _pageIndex = RequestHelper.GetQueryInt("pi", 1);
             _pageSize = 30;
 
-            ImageSetSelect hvtImgSete = new ImageSetSelect();
-            List<ImageSetInfo> list = new List<ImageSetInfo>();
-
-            list = new HvtImageSet().HvtPageQuery(hvtImgSete, 2, _pageSize, _pageIndex, out _totalCount, out _totalPageCount);
+            ImageSetSelect hvtImgSetSelect = new ImageSetSelect();
+            List<ImageSetInfo> list = new HvtImageSet().HvtPageQuery(hvtImgSetSelect, 2, _pageSize, _pageIndex, out _totalCount, out _totalPageCount);
             rptList.DataSource = list;
             rptList.DataBind();
 
